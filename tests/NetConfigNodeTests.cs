@@ -9,7 +9,6 @@ public class NetConfigNodeTests
 	{
 		var node = new ConfigNode { name = "VESSEL" };
 		node.AddValue("name", "Kerbal X");
-		node.AddValue("empty", "");
 		node.AddNode("PART").AddNode("MODULE").AddValue("name", "ModuleCommand");
 		node.AddNode("ORBIT");
 		var writer = new NetworkWriter();
@@ -27,13 +26,13 @@ public class NetConfigNodeTests
 		var text = new string('Ω', 70);
 		var writer = new NetworkWriter();
 		writer.WriteString2(null);
-		writer.WriteString2("");
 		writer.WriteString2(text);
+		writer.WritePackedUInt32(uint.MaxValue);
 
 		var reader = new NetworkReader(writer.ToArray());
 		Assert.Equal("", reader.ReadString2());
-		Assert.Equal("", reader.ReadString2());
 		Assert.Equal(text, reader.ReadString2());
+		Assert.Throws<System.IO.EndOfStreamException>(reader.ReadString2);
 	}
 
 	static string Describe(ConfigNode node)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 using UnityEngine.Networking;
 
@@ -30,13 +31,13 @@ public static class NetworkRWExtensions
 		}
 		else
 		{
-			byte[] bytes = new byte[length];
+			var bytes = new List<byte>();
 			for (int i = 0; i < length; i++)
 			{
-				bytes[i] = reader.ReadByte();
+				bytes.Add(reader.ReadByte());
 			}
 
-			return Encoding.UTF8.GetString(bytes);
+			return Encoding.UTF8.GetString(bytes.ToArray());
 		}
 	}
 
